@@ -5,6 +5,7 @@ using Nova.SampleFrameWork.UI.Wpf.Attributes;
 using Nova.SampleFrameWork.UI.Wpf;
 using Nova.SampleFrameWork.Utilities;
 using Common.Public.Interfaces;
+using Nova.DMLayer.Object.ScanBoard;
 using System.ComponentModel;
 
 namespace ProgramInfo.Entity
