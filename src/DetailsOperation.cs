@@ -51,9 +51,9 @@ namespace ProgramInfo.Entity
             {
                 for (int i = 0; i < selectFile.IniInfo.functionSupport?.Count; i++)
                 {
-                    // Functions are dealt round-robin over the categories. For example, index 9
-                    // goes to 9 % 8 = 1, the second category. The 8 must equal items.Length.
-                    int rowIndex = i % 8;
+                    // Functions are dealt round-robin over the eight categories. For example,
+                    // index 9 goes to 9 % 8 = 1, the second category.
+                    int rowIndex = i % items.Length;
                     _detailInfo.dicDes[items[rowIndex]].Add(selectFile.IniInfo.functionSupport[i]);
                 }
             }
@@ -61,7 +61,7 @@ namespace ProgramInfo.Entity
             {
                 for (int i = 0; i < selectFile.IniInfo.functions?.Count; i++)
                 {
-                    int rowIndex = i % 8;
+                    int rowIndex = i % items.Length;
                     // Disabled functions are skipped here, so this overload never shows the "_"
                     // prefix.
                     if(selectFile.IniInfo.functions[i].Enable)
@@ -101,7 +101,7 @@ namespace ProgramInfo.Entity
             {
                 for (int i = 0; i < selectFile.IniInfo.functionSupport?.Count; i++)
                 {
-                    int rowIndex = i % 8;
+                    int rowIndex = i % items.Length;
                     _detailInfo.dicDes[items[rowIndex]].Add(selectFile.IniInfo.functionSupport[i]);
                 }
             }
@@ -109,7 +109,7 @@ namespace ProgramInfo.Entity
             {
                 for (int i = 0; i < selectFile.IniInfo.functions?.Count; i++)
                 {
-                    int rowIndex = i % 8;
+                    int rowIndex = i % items.Length;
 
                     // Disabled functions are kept, and GetLangResource prefixes them with "_".
                     AddLangResource(selectFile.IniInfo, i, items, rowIndex, _detailInfo);
